@@ -1,0 +1,46 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class etkilesim2 : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool etkiles;
+    [NonSerialized]
+    public static int etki_hakki = 3;
+    public int item;
+    public GameObject tasi;
+    public GameObject selmas;
+
+    public new virtual void Update()
+    {
+        int currentItem = this.item;
+        if (currentItem == 1)
+        {
+            this.selmas.transform.position = Vector3.Lerp(this.tasi.transform.position, this.selmas.transform.position, 15f);
+        }
+        if (Input.GetKeyUp(KeyCode.Return))
+        {
+            etkilesim2.etkiles = true;
+        }
+    }
+
+    public new virtual void OnGUI()
+    {
+        GUI.Label(new Rect(10f, 10f, 150f, 20f), (string)RuntimeServices.op_Addition("Kalan Hakk\x0131n\x0131z:", etkilesim2.etki_hakki));
+    }
+
+    public new virtual void OnTriggerEnter2D(Collider2D other)
+    {
+        bool flag = true;
+        if (other.gameObject.tag == "SariElmas" && etkilesim2.etkiles == flag)
+        {
+            this.item = 1;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

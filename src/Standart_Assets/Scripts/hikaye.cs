@@ -1,0 +1,68 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class hikaye : MonoBehaviour
+{
+    public float letterPause;
+    public string word;
+    public GUISkin tema;
+    private string currentWord;
+
+    public hikaye()
+    {
+        this.letterPause = 0.2f;
+        this.word = "Acmasız kral , ''Kral Bilmece'' halkına hiç merhamet göstermez. Bu acımasız kral kimseyi dinlemeyen , insanlara zarar veren ve bundan şizofrenik bir zevk alan biri olmakla birlikte en büyük mutluluğu insanlara ölümcül bilmeceler sorarak alır. Herhangi bir mahkumu huzuruna çağıran bu Kral bir bilmece sorar ve bilemeyen mahkumun kellesini uçurtur. Günün birindebir büyücü çkagelir ve kralın ona bilmece sormasını ister. Eğer bilemez ise de kralın onu öldürebileceğini söyler. Bu daveti memnuniyetle kabul eden kral , büyücü şatoya geldiğindeve tam bilmece soracağı sırada büyücünün büyüsü ile karşılaşır. Kral için ders alma vakti gelmiştir. Bir ormana düşmüştür ve kurtulmak için büyücünün baş ucuna bıraktığı bilmeceleri çözüp çıkması gerekmektedir. Çünkü bu büyülü ormanda herşey olması gerektiği gibi değildir. Kral kendi kendine homurdanarak 'Şimdi ne yapacağım?' diye sormaktadır.";
+        this.currentWord = string.Empty;
+    }
+
+    public new virtual void Start()
+    {
+        base.StartCoroutine(this.TypeText(this.word));
+    }
+
+    public new virtual void Update()
+    {
+        if (Input.anyKey)
+        {
+            Application.LoadLevel("Level_0");
+        }
+    }
+
+    public virtual void AddText(string newText)
+    {
+        this.word = newText;
+        base.StartCoroutine(this.TypeText(this.word));
+    }
+
+    private IEnumerator TypeText(string compareWord)
+    {
+        hikaye current = this;
+        int index = 0;
+        char[] chArray = current.word.ToCharArray();
+        int length = chArray.Length;
+        while (index < length)
+        {
+            if (current.word != compareWord)
+            {
+                break;
+            }
+            current.currentWord = (string)RuntimeServices.op_Addition(current.currentWord, chArray[index]);
+            yield return new WaitForSeconds(current.letterPause);
+            index++;
+        }
+    }
+
+    public new virtual void OnGUI()
+    {
+        GUI.skin = this.tema;
+        GUI.Label(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.currentWord);
+    }
+
+    public virtual void Main()
+    {
+    }
+}
