@@ -18,7 +18,7 @@ public class etkilesim2 : MonoBehaviour
         int currentItem = this.item;
         if (currentItem == 1)
         {
-            this.selmas.transform.position = Vector3.Lerp(this.tasi.transform.position, this.selmas.transform.position, 15f);
+            this.selmas.transform.position = Vector3.Lerp(this.selmas.transform.position, this.tasi.transform.position, 15f);
         }
         if (Input.GetKeyUp(KeyCode.Return))
         {
