@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -42,7 +41,7 @@ public class daktilo : MonoBehaviour
             {
                 break;
             }
-            current.currentWord = (string)RuntimeServices.op_Addition(current.currentWord, chArray[index]);
+            current.currentWord += chArray[index];
             yield return new WaitForSeconds(current.letterPause);
             index++;
         }

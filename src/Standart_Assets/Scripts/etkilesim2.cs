@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -28,7 +27,7 @@ public class etkilesim2 : MonoBehaviour
 
     public new virtual void OnGUI()
     {
-        GUI.Label(new Rect(10f, 10f, 150f, 20f), (string)RuntimeServices.op_Addition("Kalan Hakk\x0131n\x0131z:", etkilesim2.etki_hakki));
+        GUI.Label(new Rect(10f, 10f, 150f, 20f), "Kalan Hakkınız:" + etkilesim2.etki_hakki);
     }
 
     public new virtual void OnTriggerEnter2D(Collider2D other)

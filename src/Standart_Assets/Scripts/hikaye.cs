@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -50,7 +49,7 @@ public class hikaye : MonoBehaviour
             {
                 break;
             }
-            current.currentWord = (string)RuntimeServices.op_Addition(current.currentWord, chArray[index]);
+            current.currentWord += chArray[index];
             yield return new WaitForSeconds(current.letterPause);
             index++;
         }
