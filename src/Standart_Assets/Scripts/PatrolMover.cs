@@ -14,11 +14,10 @@ public class PatrolMover : MonoBehaviour
 
     public new virtual void FixedUpdate()
     {
-        bool flag = true;
         this.sayac--;
         if (this.sayac <= 0)
         {
-            if (this.solagit == flag)
+            if (this.solagit)
             {
                 this.solagit = false;
             }
@@ -28,18 +27,16 @@ public class PatrolMover : MonoBehaviour
             }
             this.sayac = 300;
         }
-        if (this.solagit == flag)
+        if (this.solagit)
         {
-            float newX = base.transform.position.x + 0.1f;
             Vector3 position = base.transform.position;
-            position.x = newX;
+            position.x += 0.1f;
             base.transform.position = position;
         }
         else
         {
-            float newX = base.transform.position.x - 0.1f;
             Vector3 position = base.transform.position;
-            position.x = newX;
+            position.x -= 0.1f;
             base.transform.position = position;
         }
     }

@@ -31,18 +31,17 @@ public class daktilo : MonoBehaviour
 
     private IEnumerator TypeText(string compareWord)
     {
-        daktilo current = this;
         int index = 0;
-        char[] chArray = current.word.ToCharArray();
+        char[] chArray = this.word.ToCharArray();
         int length = chArray.Length;
         while (index < length)
         {
-            if (current.word != compareWord)
+            if (this.word != compareWord)
             {
                 break;
             }
-            current.currentWord += chArray[index];
-            yield return new WaitForSeconds(current.letterPause);
+            this.currentWord += chArray[index];
+            yield return new WaitForSeconds(this.letterPause);
             index++;
         }
     }

@@ -14,8 +14,7 @@ public class etkilesim2 : MonoBehaviour
 
     public new virtual void Update()
     {
-        int currentItem = this.item;
-        if (currentItem == 1)
+        if (this.item == 1)
         {
             this.selmas.transform.position = Vector3.Lerp(this.selmas.transform.position, this.tasi.transform.position, 15f);
         }
@@ -32,8 +31,7 @@ public class etkilesim2 : MonoBehaviour
 
     public new virtual void OnTriggerEnter2D(Collider2D other)
     {
-        bool flag = true;
-        if (other.gameObject.tag == "SariElmas" && etkilesim2.etkiles == flag)
+        if (other.gameObject.tag == "SariElmas" && etkilesim2.etkiles)
         {
             this.item = 1;
         }

@@ -12,9 +12,8 @@ public class kameratakip : MonoBehaviour
         if (this.kamera != null)
         {
             base.transform.position = Vector3.Lerp(base.transform.position, this.kamera.transform.position, 15f);
-            float z = -1f;
             Vector3 position = base.transform.position;
-            position.z = z;
+            position.z = -1f;
             base.transform.position = position;
         }
     }
