@@ -9,19 +9,19 @@ public class HomeMenu : MonoBehaviour
     public new virtual void OnGUI()
     {
         GUI.skin = this.tema;
-        if (GUI.Button(new Rect(0f, 0f, (float)(Screen.width / 5), (float)(Screen.height / 10)), "Oyna"))
+        if (GUI.Button(new Rect(0f, 0f, Screen.width / 5, Screen.height / 10), "Oyna"))
         {
             Application.LoadLevel("Level_1");
         }
-        if (GUI.Button(new Rect(0f, (float)(Screen.height / 8), (float)(Screen.width / 5), (float)(Screen.height / 10)), "Hikaye"))
+        if (GUI.Button(new Rect(0f, Screen.height / 8, Screen.width / 5, Screen.height / 10), "Hikaye"))
         {
             Application.LoadLevel("Hakkinda");
         }
-        if (GUI.Button(new Rect(0f, (float)(Screen.height / 4), (float)(Screen.width / 5), (float)(Screen.height / 10)), "Kapat"))
+        if (GUI.Button(new Rect(0f, Screen.height / 4, Screen.width / 5, Screen.height / 10), "Kapat"))
         {
             Application.Quit();
         }
-        GUI.Label(new Rect(0f, (float)(Screen.height - 50), (float)Screen.width, 50f), " Nesneler ile etkileşim için enter tuşunu kullanın. Bilmeceye uygun nesne ile etkileşime geçip çıkışı bulduğunuzda level tamamlanacaktır");
+        GUI.Label(new Rect(0f, Screen.height - 50, Screen.width, 50f), " Nesneler ile etkileşim için enter tuşunu kullanın. Bilmeceye uygun nesne ile etkileşime geçip çıkışı bulduğunuzda level tamamlanacaktır");
     }
 
     public virtual void Main()

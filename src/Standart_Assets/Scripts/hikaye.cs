@@ -57,7 +57,7 @@ public class hikaye : MonoBehaviour
     public new virtual void OnGUI()
     {
         GUI.skin = this.tema;
-        GUI.Label(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.currentWord);
+        GUI.Label(new Rect(0f, 0f, Screen.width, Screen.height), this.currentWord);
     }
 
     public virtual void Main()
